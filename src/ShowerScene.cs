@@ -96,6 +96,7 @@ public class ShowerScene : MonoBehaviour {
 			GameManager.Instance.BathProgress = 9;
 			// Bubbles keep going for one second after the water stops.
 			StartCoroutine("stopParticles");
+			StartCoroutine("moveBoy1");
 			GameObject.Find("Shower").audio.Stop();
 		}
 
@@ -119,6 +120,7 @@ public class ShowerScene : MonoBehaviour {
 			GameObject.Find("Shower").audio.Stop();
 			StartCoroutine ("stopParticles");
 			GameManager.Instance.BathProgress = 20;
+			StartCoroutine ("moveBoy2");
 		}
 
 		GameObject.Find ("ClickSound").audio.Play ();
@@ -251,11 +253,10 @@ public class ShowerScene : MonoBehaviour {
 			GameManager.Instance.BathProgress = 19;
 		}
 
-		// This runs on every frame while progress stays 9. Each frame emits one sparkle and starts
-		// moveBoy1 again until progress changes.
+		// This runs on every frame while progress stays 9, emitting one sparkle each frame until
+		// moveBoy1, started once by Stop, moves it on.
 		if (GameManager.Instance.BathProgress == 9) {
 			GameObject.Find("SparkleParticles").particleEmitter.Emit(1);
-			StartCoroutine("moveBoy1");
 		}
 
 		if (GameManager.Instance.BathProgress == 10) {
@@ -266,7 +267,6 @@ public class ShowerScene : MonoBehaviour {
 
 		if (GameManager.Instance.BathProgress == 20) {
 			GameObject.Find ("SparkleParticles").particleEmitter.Emit (1);
-			StartCoroutine ("moveBoy2");
 		}
 
 		if (GameManager.Instance.BathProgress == 21) {
