@@ -88,7 +88,7 @@ public class FinalScript : MonoBehaviour {
 			}
 	void RateUs()
 	{
-	
+	StartCoroutine("RateNow");
 		
 		GameObject.Find("ClickSound").audio.Play ();
 	}
