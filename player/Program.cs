@@ -6,7 +6,7 @@ using UnityEngine;
 
 static class Program
 {
-	const string Usage = "commands: tap NAME, press NAME, move X Y, release, key KEYCODE, wait SECONDS, show NAME";
+	const string Usage = "commands: tap NAME, press NAME, move X Y, release, key KEYCODE [SECONDS], wait SECONDS, show NAME";
 
 	static void Main()
 	{
@@ -35,7 +35,7 @@ static class Program
 			case "press": Engine.Press(words[1]); break;
 			case "move": Engine.Move(Number(words[1]), Number(words[2])); break;
 			case "release": Engine.Release(); break;
-			case "key": Engine.Key(Enum.Parse<KeyCode>(words[1])); break;
+			case "key": Engine.Key(Enum.Parse<KeyCode>(words[1]), words.Length > 2 ? Number(words[2]) : 0); break;
 			case "wait": Engine.Wait(Number(words[1])); break;
 			case "show": Show(words[1]); break;
 			default: Console.WriteLine(Usage); break;

@@ -255,10 +255,10 @@ public class BarBQue : MonoBehaviour {
 			// Value 8 matches no branch, so this skewer's chain stops here.
 			GameManager.Instance.FoodProgress=8;
 		}
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
-			// GetKey is true on every frame the key is held. It loads the scene one index lower,
-			// so this scene must not sit at index 0.
+			// GetKeyDown is true only on the frame the key goes down. It loads the scene one index
+			// lower, so this scene must not sit at index 0.
 			Application.LoadLevel(Application.loadedLevel -1);
 			
 		}
@@ -370,7 +370,7 @@ public class BarBQue : MonoBehaviour {
 			StartCoroutine("RemoveSkr3");
 			GameManager.Instance.FoodProgress3=3;
 			iTween.MoveTo(GameObject.Find("HandIndicator"),iTween.Hash("x",12f,"Time",0f,"Delay",0f,"easetype",iTween.EaseType.linear));
-			GameManager.Instance.Food2=3;
+			GameManager.Instance.Food3=3;
 		}
 		if (GameManager.Instance.pauseanim3 == 1)
 		{
@@ -399,7 +399,7 @@ public class BarBQue : MonoBehaviour {
 			}
 		}
 
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel(Application.loadedLevel -1);
 			

@@ -20,8 +20,8 @@ public class Drag : MonoBehaviour
         // conversions must use the same z or the object jumps when grabbed.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         
-        // The cursor stays hidden until OnMouseUp restores it; a drag whose release is not
-        // delivered leaves it hidden.
+        // The cursor stays hidden until OnMouseUp restores it, or OnDestroy where this Drag is
+        // removed mid-drag and gets no OnMouseUp.
         Screen.showCursor = false;
         
         if (ActionDownEvent != null)
@@ -440,5 +440,10 @@ public class Drag : MonoBehaviour
         {
             ActionUpEvent.Invoke();
         }
+    }
+
+    void OnDestroy()
+    {
+        Screen.showCursor = true;
     }
 }

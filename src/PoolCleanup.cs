@@ -24,7 +24,7 @@ public class PoolCleanup : MonoBehaviour {
 			GameManager.Instance.PoolCleanProgress = 8;
 		}
 
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			Application.LoadLevel (Application.loadedLevel - 1);		
 		}
 	}

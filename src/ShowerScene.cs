@@ -43,7 +43,8 @@ public class ShowerScene : MonoBehaviour {
 			GameObject.Find("Shower").audio.Play();
 			GameObject.Find ("ClickSound").audio.Play ();
 			// Progress stays 2 for the two seconds until WaitFor sets 3, so Stop ignores clicks
-			// until then. The hand's return tween uses the same 2s delay.
+			// until then; a second tap's WaitFor finds progress moved on and leaves it. The hand's
+			// return tween uses the same 2s delay.
 			StartCoroutine ("WaitFor");
 		}
 
@@ -233,8 +234,9 @@ public class ShowerScene : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// Reissues the hand tween on every frame while progress is 13.
-		if (GameManager.Instance.BathProgress == 13) {
+		// Reissues the hand tween on every frame while progress is 13, until the shower is on and
+		// StartShower has moved the hand.
+		if (GameManager.Instance.BathProgress == 13 && !GameObject.Find("Shower").audio.isPlaying) {
 			iTween.MoveTo(GameObject.Find("HandIndicator"), iTween.Hash("x",-3.27f,"y", 0.9f, "Time", 0.5f, "Delay", 0f, "easetype", iTween.EaseType.linear));
 		}
 
@@ -285,8 +287,9 @@ public class ShowerScene : MonoBehaviour {
 			GameManager.Instance.Shirt22check = false;
 		}
 
-		if (Input.GetKey (KeyCode.Escape)) {
-			// Loads the scene one build index back. GetKey is true on every frame the key is held.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+			// Loads the scene one build index back. GetKeyDown is true only on the frame the key
+			// goes down, so a held key goes back once.
 			Application.LoadLevel (Application.loadedLevel - 1);		
 		}
 	}
@@ -305,17 +308,23 @@ public class ShowerScene : MonoBehaviour {
 
 	IEnumerator WaitFor(){
 		yield return new WaitForSeconds(2);
-		GameManager.Instance.BathProgress = 3;
+		if (GameManager.Instance.BathProgress == 2) {
+			GameManager.Instance.BathProgress = 3;
+		}
 	}
 
 	IEnumerator WaitFor2(){
 		yield return new WaitForSeconds(2);
-		GameManager.Instance.BathProgress = 18;
+		if (GameManager.Instance.BathProgress == 17) {
+			GameManager.Instance.BathProgress = 18;
+		}
 	}
 
 	IEnumerator WaitFor3(){
 		yield return new WaitForSeconds(2);
-		GameManager.Instance.BathProgress = 14;
+		if (GameManager.Instance.BathProgress == 13) {
+			GameManager.Instance.BathProgress = 14;
+		}
 	}
 
 	void Next(){

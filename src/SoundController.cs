@@ -2,10 +2,19 @@ using UnityEngine;
 
 public class SoundController : MonoBehaviour {
     
+    private static SoundController instance;
 
     // Use this for initialization
     void Start () {
         
+        // The scene brings a new copy each time it loads; only the first is kept, so one timer
+        // counts down.
+        if(instance != null)
+        {
+            Destroy(gameObject);
+            return;
+        }
+        instance = this;
         // Persists across scenes so the advert timer keeps running after a level change.
         DontDestroyOnLoad(gameObject);
         

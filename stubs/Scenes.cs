@@ -13,8 +13,8 @@ public static class Scenes
 				Script<MainMenu>("Play>Play More>More");
 				GameObject.Find("Play").AddComponent<ScaleTo>();
 				GameObject.Find("More").AddComponent<Rotation>();
-				// Kept from the first load on by SoundController.
-				if (GameObject.Live("BGSound") == null) new GameObject("BGSound").AddComponent<SoundController>();
+				// SoundController keeps the first one across loads.
+				new GameObject("BGSound").AddComponent<SoundController>();
 				break;
 			case 1:
 				Script<ShowerScene>("Shirt1>RemoveShirt1 Shirt2>RemoveShirt2 Boy1>TakeBath1 Boy2>TakeBath2 Shower>StartShower Stop>Stop NextButton>Next");

@@ -123,7 +123,7 @@ namespace UnityEngine
 		{
 			base.Remove();
 			Engine.objects.Remove(this);
-			foreach (Component c in components) c.destroyed = true;
+			foreach (Component c in components.ToArray()) c.Destroyed();
 		}
 	}
 
@@ -135,8 +135,15 @@ namespace UnityEngine
 
 		internal override void Remove()
 		{
-			base.Remove();
+			Destroyed();
 			gameObject.components.Remove(this);
+		}
+
+		/// <summary>A behaviour is told with OnDestroy.</summary>
+		internal void Destroyed()
+		{
+			base.Remove();
+			if (this is MonoBehaviour) Engine.Call(this, "OnDestroy");
 		}
 	}
 
@@ -254,9 +261,10 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition { get; internal set; }
-		internal static KeyCode? held;
+		internal static KeyCode? down;
 
-		public static bool GetKey(KeyCode key) { return held == key; }
+		/// <summary>True on the frame the key goes down only, not while it is held.</summary>
+		public static bool GetKeyDown(KeyCode key) { return down == key; }
 	}
 
 	public static class Screen
@@ -331,7 +339,7 @@ namespace UnityEngine
 			routines.Clear();
 			frame = 0;
 			held = null;
-			Input.held = null;
+			Input.down = null;
 			Input.mousePosition = new Vector3();
 			Screen.showCursor = true;
 			HasQuit = false;
@@ -383,12 +391,13 @@ namespace UnityEngine
 			Frame(o, new[] { "OnMouseUp" });
 		}
 
-		/// <summary>Holds the key down for one frame.</summary>
-		public static void Key(KeyCode key)
+		/// <summary>Holds the key down for one frame, or for that many seconds.</summary>
+		public static void Key(KeyCode key, float seconds = 0)
 		{
-			Input.held = key;
+			Input.down = key;
 			Frame();
-			Input.held = null;
+			Input.down = null;
+			Wait(seconds - 1f / 30);
 		}
 
 		static void Frame(GameObject target, string[] mouse)

@@ -70,7 +70,7 @@ public class BarBQueTests : GameTest
 		Assert.NotNull(GameObject.Find("Skewer1").GetComponent<Drag>());
 
 		Lines();
-		Engine.Key(KeyCode.Escape);
+		Engine.Key(KeyCode.Escape, 0.1f);
 		Assert.Equal(new[] { "level 2 loaded" }, Lines());
 	}
 }

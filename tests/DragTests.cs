@@ -23,5 +23,9 @@ public class DragTests : GameTest
 		Engine.Release();
 		Assert.True(Screen.showCursor);
 		Assert.Equal(new[] { "down", "move", "up" }, events);
+
+		// Into the bin, where the Drag goes before the mouse is let go.
+		DragTo("Bottle2", -0.4f, 1.2f, 0.1f);
+		Assert.True(Screen.showCursor);
 	}
 }

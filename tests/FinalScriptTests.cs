@@ -36,7 +36,7 @@ public class FinalScriptTests : GameTest
 		Assert.Equal(2, Game.FinalScene);
 
 		Lines();
-		Engine.Key(KeyCode.Escape);
+		Engine.Key(KeyCode.Escape, 0.1f);
 		Assert.Equal(new[] { "level 3 loaded" }, Lines());
 	}
 

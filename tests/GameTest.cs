@@ -15,7 +15,7 @@ public abstract class GameTest
 	protected void Start(int level)
 	{
 		// The game's singletons live for the whole process, as in Unity; each test starts a new one.
-		foreach (Type singleton in new[] { typeof(GameManager), typeof(AdsHandler) })
+		foreach (Type singleton in new[] { typeof(GameManager), typeof(AdsHandler), typeof(SoundController) })
 			singleton.GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		Engine.Output = output;
 		Engine.Start(level);

@@ -38,6 +38,8 @@ public class MainMenuTests : GameTest
 		Start(0);
 		Engine.Tap("Play");
 		Engine.Wait(1.5f);
+		// Back on the menu, whose scene brings BGSound again: still one timer.
+		Engine.Key(KeyCode.Escape);
 		Engine.Wait(58.3f);
 		Assert.DoesNotContain("interstitial loaded", Lines());
 		Engine.Wait(0.2f);

@@ -35,7 +35,7 @@ public class PoolCleanupTests : GameTest
 		Assert.Equal(1, Game.PoolCleanProgress);
 		Assert.Equal(1, Count(Lines(), "TrashSound plays"));
 
-		Engine.Key(KeyCode.Escape);
+		Engine.Key(KeyCode.Escape, 0.1f);
 		Assert.Equal(new[] { "level 1 loaded" }, Lines());
 	}
 }

@@ -60,7 +60,9 @@ public class ShowerSceneTests : GameTest
 		Engine.Wait(1.1f);
 		Engine.Tap("Boy1");
 		Engine.Tap("Shower");
-		Engine.Wait(2.1f);
+		Engine.Wait(1);
+		Engine.Tap("Shower");
+		Engine.Wait(1.1f);
 		Engine.Tap("Stop");
 		Lines();
 		DragTo("Soap", 2, 2, 1.2f);
@@ -68,7 +70,8 @@ public class ShowerSceneTests : GameTest
 		Assert.Empty(Lines());
 		Assert.NotNull(GameObject.Find("Soap").GetComponent<Drag>());
 
-		Engine.Key(KeyCode.Escape);
-		Assert.Equal(new[] { "level 0 loaded" }, Lines());
+		// Held: back one level, and the menu does not quit.
+		Engine.Key(KeyCode.Escape, 0.1f);
+		Assert.Equal(new[] { "level 0 loaded", "BGSound plays" }, Lines());
 	}
 }
