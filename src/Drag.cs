@@ -50,7 +50,7 @@ public class Drag : MonoBehaviour
         }
         
         
-        if (transform.gameObject.transform.name == "Soap") {
+        if (gameObject.name == "Soap") {
             // A zero-time move to x = 10 parks the hand hint out of view while the soap is being
             // dragged.
             iTween.MoveTo(GameObject.Find ("HandIndicator"), iTween.Hash("x",10f, "Time", 0.0f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -111,14 +111,14 @@ public class Drag : MonoBehaviour
 
         // Seven litter objects share one bin zone and one removal sequence; each counts once
         // toward PoolCleanProgress because its Drag is destroyed on entry.
-        if (transform.gameObject.transform.name == "Bottle1" || transform.gameObject.transform.name == "Bottle2" || transform.gameObject.transform.name == "Glass1" || transform.gameObject.transform.name == "Glass2" || transform.gameObject.transform.name == "LeafYellow" || transform.gameObject.transform.name == "LeafGreen" || transform.gameObject.transform.name == "Paper") {
+        if (gameObject.name == "Bottle1" || gameObject.name == "Bottle2" || gameObject.name == "Glass1" || gameObject.name == "Glass2" || gameObject.name == "LeafYellow" || gameObject.name == "LeafGreen" || gameObject.name == "Paper") {
             // Bin zone: x strictly between -0.95 and 0.21, y strictly between 0.7 and 1.8.
             if(gameObject.transform.position.x < 0.21f){
                 if(gameObject.transform.position.x > -0.95f){
                     if(gameObject.transform.position.y < 1.8f){
                         if(gameObject.transform.position.y > 0.7f){
                             Debug.Log ("Rekt");
-                            if (transform.gameObject.transform.name == "Bottle1")
+                            if (gameObject.name == "Bottle1")
                             {
                             Destroy(GameObject.Find ("Bottle1").GetComponent<Drag>());
                             iTween.MoveTo(GameObject.Find ("Bottle1"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -130,7 +130,7 @@ public class Drag : MonoBehaviour
                             GameManager.Instance.PoolCleanProgress = GameManager.Instance.PoolCleanProgress + 1;
                             GameObject.Find ("TrashSound").audio.Play();
                             }
-                            if (transform.gameObject.transform.name == "Bottle2")
+                            if (gameObject.name == "Bottle2")
                             {
                                 Destroy(GameObject.Find ("Bottle2").GetComponent<Drag>());
                                 iTween.MoveTo(GameObject.Find ("Bottle2"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -138,7 +138,7 @@ public class Drag : MonoBehaviour
                                 GameManager.Instance.PoolCleanProgress = GameManager.Instance.PoolCleanProgress + 1;
                                 GameObject.Find ("TrashSound").audio.Play();
                             }
-                            if (transform.gameObject.transform.name == "Glass1")
+                            if (gameObject.name == "Glass1")
                             {
                                 Destroy(GameObject.Find ("Glass1").GetComponent<Drag>());
                                 iTween.MoveTo(GameObject.Find ("Glass1"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -146,7 +146,7 @@ public class Drag : MonoBehaviour
                                 GameManager.Instance.PoolCleanProgress = GameManager.Instance.PoolCleanProgress + 1;
                                 GameObject.Find ("TrashSound").audio.Play();
                             }
-                            if (transform.gameObject.transform.name == "Glass2")
+                            if (gameObject.name == "Glass2")
                             {
                                 Destroy(GameObject.Find ("Glass2").GetComponent<Drag>());
                                 iTween.MoveTo(GameObject.Find ("Glass2"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -154,7 +154,7 @@ public class Drag : MonoBehaviour
                                 GameManager.Instance.PoolCleanProgress = GameManager.Instance.PoolCleanProgress + 1;
                                 GameObject.Find ("TrashSound").audio.Play();
                             }
-                            if (transform.gameObject.transform.name == "LeafYellow")
+                            if (gameObject.name == "LeafYellow")
                             {
                                 Destroy(GameObject.Find ("LeafYellow").GetComponent<Drag>());
                                 iTween.MoveTo(GameObject.Find ("LeafYellow"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -162,7 +162,7 @@ public class Drag : MonoBehaviour
                                 GameManager.Instance.PoolCleanProgress = GameManager.Instance.PoolCleanProgress + 1;
                                 GameObject.Find ("TrashSound").audio.Play();
                             }
-                            if (transform.gameObject.transform.name == "LeafGreen")
+                            if (gameObject.name == "LeafGreen")
                             {
                                 Destroy(GameObject.Find ("LeafGreen").GetComponent<Drag>());
                                 iTween.MoveTo(GameObject.Find ("LeafGreen"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -170,7 +170,7 @@ public class Drag : MonoBehaviour
                                 GameManager.Instance.PoolCleanProgress = GameManager.Instance.PoolCleanProgress + 1;
                                 GameObject.Find ("TrashSound").audio.Play();
                             }
-                            if (transform.gameObject.transform.name == "Paper")
+                            if (gameObject.name == "Paper")
                             {
                                 Destroy(GameObject.Find ("Paper").GetComponent<Drag>());
                                 iTween.MoveTo(GameObject.Find ("Paper"), iTween.Hash("x",-0.4975832f,"y",1.601891f, "Time", 0.5f, "Delay", 0.0f, "easetype", iTween.EaseType.linear));
@@ -186,7 +186,7 @@ public class Drag : MonoBehaviour
 
         // Skewer1 cooks only while held over the grill; leaving it anywhere else pauses Kabab1, so
         // cooking is interrupted rather than restarted.
-        if (transform.gameObject.transform.name == "Skewer1") {
+        if (gameObject.name == "Skewer1") {
             // Grill zone: x strictly between -3.92 and -1, y strictly between -1.12 and 0.28.
             if(gameObject.transform.position.x < -1f){
                 if(gameObject.transform.position.x > -3.92f){
@@ -256,7 +256,7 @@ public class Drag : MonoBehaviour
 
         // Same grill and plate flow as Skewer1, using Kabab2 and the Food1, FoodProgress1 and
         // pauseanim1 set.
-        if (transform.gameObject.transform.name == "Skewer2") {
+        if (gameObject.name == "Skewer2") {
             if(gameObject.transform.position.x < -1f){
                 if(gameObject.transform.position.x > -3.92f){
                     if(gameObject.transform.position.y < 0.28f){
@@ -313,7 +313,7 @@ public class Drag : MonoBehaviour
         }
 
         // Same flow for Skewer4, using Kabab4 and the Food2, FoodProgress2 and pauseanim2 set.
-        if (transform.gameObject.transform.name == "Skewer4") {
+        if (gameObject.name == "Skewer4") {
             if(gameObject.transform.position.x < -1f){
                 if(gameObject.transform.position.x > -3.92f){
                     if(gameObject.transform.position.y < 0.28f){
@@ -371,7 +371,7 @@ public class Drag : MonoBehaviour
 
 
         // Same flow for Skewer5, using Kabab5 and the Food3, FoodProgress3 and pauseanim3 set.
-        if (transform.gameObject.transform.name == "Skewer5") {
+        if (gameObject.name == "Skewer5") {
             if(gameObject.transform.position.x < -1f){
                 if(gameObject.transform.position.x > -3.92f){
                     if(gameObject.transform.position.y < 0.28f){
