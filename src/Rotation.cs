@@ -9,9 +9,7 @@ public class Rotation : MonoBehaviour {
     void Start () {
         // Starts tilted to the opposite angle so the ping-pong swings symmetrically, e.g. -15
         // gives a swing from +15 to -15 degrees.
-        float withInvert = rotationvalue*-1;
-        
-        gameObject.transform.Rotate(new Vector3(0,0,withInvert));
+        gameObject.transform.Rotate(new Vector3(0,0,-rotationvalue));
         iTween.RotateTo(gameObject,iTween.Hash("z",rotationvalue,"time",time,"looptype","pingpong","easetype",iTween.EaseType.linear));
         
     }
