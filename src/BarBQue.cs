@@ -104,7 +104,7 @@ public class BarBQue : MonoBehaviour {
 		// the skewer leaves.
 		GameObject.Find ("Kabab1").transform.parent = GameObject.Find ("Plate1").transform;
 		// Plate slots step down the y axis: 0, -0.152, -0.352 and -0.5 for the four kababs.
-		GameObject.Find ("Kabab1").transform.position = new Vector2(1.975f,-0f);
+		GameObject.Find ("Kabab1").transform.position = new Vector2(1.975f,0f);
 		// x 13 carries the empty skewer out of the view.
 		iTween.MoveTo(GameObject.Find("Skewer1"),iTween.Hash("x",13f,"Time",0.5f,"Delay",0f,"easetype",iTween.EaseType.linear));
 
@@ -206,7 +206,7 @@ public class BarBQue : MonoBehaviour {
 	/// This is the AnimationCompleted handler. StartCoroutine returns at once, so the 2 s wait does
 	/// not hold up this method.
 	/// </summary>
-	void Anim2(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void Anim2(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		StartCoroutine(WaitASec(2));
 		Debug.Log ("ani1");
